@@ -41,9 +41,10 @@ internal static class Localizer
     {
         try
         {
-            // Environment.ProcessPath can be null, and GetDirectoryName of null is null. The
-            // IsNullOrEmpty check covers both cases before the folder is tested.
-            var exe = Path.GetDirectoryName(Environment.ProcessPath);
+            // Application.ExecutablePath is the running program's path. GetDirectoryName gives null
+            // or an empty string for a path without a folder, and the IsNullOrEmpty check covers
+            // both cases before the folder is tested.
+            var exe = Path.GetDirectoryName(Application.ExecutablePath);
             if (!string.IsNullOrEmpty(exe) && IsWritable(exe))
                 return Path.Combine(exe, "ChristianHolidays.lang");
         }
