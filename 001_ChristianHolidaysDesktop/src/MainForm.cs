@@ -204,7 +204,8 @@ internal sealed class MainForm : Form
         DateTime today = DateTime.Today;
         TodayDate.Text = LongDate(today);
         JulianToday.Text = T("JulianToday", JulianDate.Today.ToString(Localizer.Culture));
-        Season.Text = string.Join(" · ", Churches.Where(c => (options.Traditions & c.Tradition) != 0)
+        // The short church names hold " · " themselves, so the churches are set apart by "; ".
+        Season.Text = string.Join("; ", Churches.Where(c => (options.Traditions & c.Tradition) != 0)
             .Select(c => ShortChurch(c.Tradition) + ": " + SeasonName(HolidayCalendar.GetSeason(today, c.Tradition), c.Tradition)));
 
         var todays = HolidayCalendar.GetHolidaysOn(today, options);
