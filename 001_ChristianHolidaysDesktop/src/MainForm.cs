@@ -25,7 +25,8 @@ internal sealed class MainForm : Form
         (HolidayCategory.Feast, "CatFeast"), (HolidayCategory.Saint, "CatSaint"),
     ];
 
-    private readonly ToolTip _tips = new();
+    /// <summary>ShowAlways lets the tips show while the window is not the active one.</summary>
+    private readonly ToolTip _tips = new() { ShowAlways = true };
 
     internal readonly ComboBox LanguageBox = new() { DropDownStyle = ComboBoxStyle.DropDownList, Width = 150 };
 
@@ -81,6 +82,8 @@ internal sealed class MainForm : Form
         _tips.SetToolTip(Season, T("SeasonTip"));
         _tips.SetToolTip(YearBox, T("ShowYear"));
         _tips.SetToolTip(ExportButton, T("ExportTip"));
+        // The window's own tips show a row's details; the list's item tips do not show under Mono.
+        List.ItemMouseHover += (_, e) => _tips.SetToolTip(List, e.Item.ToolTipText);
 
         YearBox.ValueChanged += (_, _) => ShowAll();
         PrevYear.Click += (_, _) => YearBox.DownButton();
@@ -335,7 +338,7 @@ internal sealed class MainForm : Form
         var list = new ListView
         {
             View = View.Details, HeaderStyle = ColumnHeaderStyle.None, FullRowSelect = true,
-            ShowItemToolTips = true, Dock = DockStyle.Fill,
+            Dock = DockStyle.Fill,
         };
         for (int i = 0; i < columns; i++) list.Columns.Add("");
         return list;
