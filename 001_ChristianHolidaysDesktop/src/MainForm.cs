@@ -369,7 +369,7 @@ internal sealed class MainForm : Form
     private static GroupBox Group(string key, Control content)
     {
         content.Dock = DockStyle.Fill;
-        var group = new GroupBox { Text = T(key), Dock = DockStyle.Fill, AutoSize = true, Padding = new Padding(8) };
+        var group = new GroupBox { Text = T(key), Dock = DockStyle.Fill, Padding = new Padding(8) };
         group.Controls.Add(content);
         return group;
     }
