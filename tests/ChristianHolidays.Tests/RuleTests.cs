@@ -104,10 +104,12 @@ public class CalendarRules
     [Fact]
     public void OneDaySortsByCategoryThenTradition()
     {
-        // 30 November 2025: Western Advent begins, and three churches keep Saint Andrew.
-        var day = HolidayCalendar.GetHolidaysOn(new DateTime(2025, 11, 30), Everything).Where(h => h.Start == new DateTime(2025, 11, 30));
+        // 6 January 2025: the Armenian Christmas, a principal feast, comes before the Christmas-season
+        // days of the churches listed ahead of it, and those follow the order of the traditions.
+        var day = HolidayCalendar.GetHolidaysOn(new DateTime(2025, 1, 6), Everything).Where(h => h.Start == new DateTime(2025, 1, 6));
         Assert.Equal(
-            [(HolidayId.Advent, Tradition.Western), (HolidayId.StAndrew, Tradition.Western), (HolidayId.StAndrew, Tradition.OrthodoxNewCalendar)],
+            [(HolidayId.Christmas, Tradition.Armenian), (HolidayId.Epiphany, Tradition.Western),
+             (HolidayId.Epiphany, Tradition.OrthodoxNewCalendar), (HolidayId.ChristmasEve, Tradition.OrthodoxOldCalendar)],
             day.Select(h => (h.Id, h.Tradition)));
         // 20 April 2025: one Easter for all four churches, in the order of the traditions.
         var easter = HolidayCalendar.GetHolidaysOn(new DateTime(2025, 4, 20), Everything).Where(h => h.Id == HolidayId.Easter);
