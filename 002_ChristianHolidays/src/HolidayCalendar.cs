@@ -108,9 +108,11 @@ public static class HolidayCalendar
         {
             found.AddRange(Generate(y, options).Where(h => h.End >= from.Date));
             // The loop stops only after it has passed from.Year, so that year and the year before
-            // it are always fully scanned before count can end it. With count 0 it stops at
-            // from.Year + 1, and Take(0) returns an empty list.
-            if (y > from.Year && found.Count >= count)
+            // it are always fully scanned before count can end it. Only entries that start by the
+            // end of y count, because y + 1 adds its own early-January entries ahead of the ones
+            // that y spills into it. With count 0 it stops at from.Year + 1, and Take(0) returns
+            // an empty list.
+            if (y > from.Year && found.Count(h => h.Start.Year <= y) >= count)
             {
                 break;
             }

@@ -55,6 +55,15 @@ public class JobTests
         var next = HolidayCalendar.GetUpcoming(new DateTime(2024, 12, 24), 3);
         // Advent began on 1 December and still runs on the 24th, so it comes first.
         Assert.Equal([HolidayId.Advent, HolidayId.ChristmasEve, HolidayId.Christmas], next.Select(h => h.Id));
+
+        // The old-calendar Christmas Eve and Christmas of 2026 fall on 6 and 7 January 2027, after
+        // the Armenian ones of 2027 on 5 and 6 January: a count that ends on these must find them.
+        var all = new HolidayOptions { Traditions = Tradition.All };
+        var from = new DateTime(2025, 6, 1);
+        var expected = HolidayCalendar.GetHolidays(from, new DateTime(2027, 12, 31), all).ToList();
+        int count = expected.FindIndex(h => h.Start == new DateTime(2027, 1, 6) && h.Tradition == Tradition.Armenian) + 1;
+        Assert.Equal(expected.Take(count).Select(h => (h.Id, h.Tradition, h.Start)),
+            HolidayCalendar.GetUpcoming(from, count, all).Select(h => (h.Id, h.Tradition, h.Start)));
     }
 
     [Fact]
