@@ -22,9 +22,9 @@ public sealed class HolidayOptions
         get => _traditions;
         init
         {
-            // Rejects a value with no bit of Tradition.All, and any value carrying a bit above the
-            // lowest four, even when a valid bit is also set.
-            if ((value & Tradition.All) == 0 || (value & ~(Tradition)15) != 0)
+            // Rejects a value with no bit of Tradition.All, and any value carrying a bit outside it,
+            // even when a valid bit is also set.
+            if ((value & Tradition.All) == 0 || (value & ~Tradition.All) != 0)
             {
                 throw new ArgumentException("Choose at least one tradition.", nameof(value));
             }
