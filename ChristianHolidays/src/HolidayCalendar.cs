@@ -325,9 +325,9 @@ public static class HolidayCalendar
         add(HolidayId.StNicholas, HolidayCategory.Saint, "StNicholas", "Sanctus Nicolaus",
             "Saint Nicholas of Myra, the bringer of gifts", D(12, 6));
         // A Sunday on 8 December moves the feast to Monday 9 December.
-        var ic = D(12, 8);
+        var immaculateConception = D(12, 8);
         add(HolidayId.ImmaculateConception, HolidayCategory.Feast, "ImmaculateConception", "Immaculata Conceptio Beatae Mariae Virginis",
-            "Catholic solemnity; moved to Monday 9 December when 8 December is a Sunday of Advent", ic.DayOfWeek == DayOfWeek.Sunday ? ic.AddDays(1) : ic);
+            "Catholic solemnity; moved to Monday 9 December when 8 December is a Sunday of Advent", immaculateConception.DayOfWeek == DayOfWeek.Sunday ? immaculateConception.AddDays(1) : immaculateConception);
         add(HolidayId.ChristmasEve, HolidayCategory.ChristmasSeason, "ChristmasEve", "Vigilia Nativitatis Domini",
             "The eve of Christmas, with midnight Mass", D(12, 24));
         add(HolidayId.Christmas, HolidayCategory.Principal, "Christmas", "Nativitas Domini",
@@ -339,37 +339,37 @@ public static class HolidayCalendar
 
         add(HolidayId.Presentation, HolidayCategory.Feast, "Candlemas", "Praesentatio Domini",
             "The presentation of Jesus at the Temple, forty days after Christmas", D(2, 2));
-        var sj = D(3, 19);
+        var stJoseph = D(3, 19);
         // St. Joseph in Holy Week moves to the Saturday before Palm Sunday; on a Sunday it moves to the Monday.
-        if (sj >= easter.AddDays(-7) && sj < easter)
+        if (stJoseph >= easter.AddDays(-7) && stJoseph < easter)
         {
             // Easter minus 8 is the Saturday before Palm Sunday. The Holy Week test is made before
             // the Sunday test, so a Sunday that is Palm Sunday moves back to Saturday, not forward
             // to Monday.
-            sj = easter.AddDays(-8);
+            stJoseph = easter.AddDays(-8);
         }
-        else if (sj.DayOfWeek == DayOfWeek.Sunday)
+        else if (stJoseph.DayOfWeek == DayOfWeek.Sunday)
         {
-            sj = sj.AddDays(1);
+            stJoseph = stJoseph.AddDays(1);
         }
         add(HolidayId.StJoseph, HolidayCategory.Saint, "StJoseph", "Sanctus Ioseph",
-            "Saint Joseph, husband of Mary; Father's Day in several countries", sj);
+            "Saint Joseph, husband of Mary; Father's Day in several countries", stJoseph);
         add(HolidayId.StPatrick, HolidayCategory.Saint, "StPatrick", "Sanctus Patricius",
             "Saint Patrick, patron saint of Ireland", D(3, 17));
-        var a = D(3, 25);
+        var annunciation = D(3, 25);
         // The Annunciation in Holy Week or Easter week moves to the Monday after the Second Sunday of Easter; on a Sunday it moves to the Monday.
-        if (a >= easter.AddDays(-7) && a <= easter.AddDays(7))
+        if (annunciation >= easter.AddDays(-7) && annunciation <= easter.AddDays(7))
         {
             // Easter plus 8 is the Monday after the Second Sunday of Easter. For example, Easter
             // 2024 was 31 March, so 25 March fell in Holy Week and the feast moved to 8 April.
-            a = easter.AddDays(8);
+            annunciation = easter.AddDays(8);
         }
-        else if (a.DayOfWeek == DayOfWeek.Sunday)
+        else if (annunciation.DayOfWeek == DayOfWeek.Sunday)
         {
-            a = a.AddDays(1);
+            annunciation = annunciation.AddDays(1);
         }
         add(HolidayId.Annunciation, HolidayCategory.Feast, "Annunciation", "Annuntiatio Domini",
-            "The angel Gabriel announces the birth of Jesus to Mary; moved after Easter when 25 March falls in Holy Week or Easter week", a);
+            "The angel Gabriel announces the birth of Jesus to Mary; moved after Easter when 25 March falls in Holy Week or Easter week", annunciation);
 
         // ----- Lent and Holy Week -----
 
