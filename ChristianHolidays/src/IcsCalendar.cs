@@ -56,7 +56,7 @@ public static class IcsCalendar
 
         foreach (Holiday h in holidays)
         {
-            var description = new System.Text.StringBuilder();
+            var description = new StringBuilder();
             // An empty liturgical name adds nothing, so no leading separator appears.
             if (h.LiturgicalName.Length > 0)
                 description.Append(h.LiturgicalName).Append(" · ");

@@ -10,8 +10,8 @@ public readonly struct JulianDate : IEquatable<JulianDate>, IComparable<JulianDa
 {
     public JulianDate(int year, int month, int day)
     {
-        // Capped at 9998, presumably so the Gregorian conversion of late Julian days still fits
-        // within DateTime.
+        // Capped at 9998 so the Gregorian conversion of late Julian days still fits within
+        // DateTime.
         if (year < 1 || year > 9998)
             throw new ArgumentOutOfRangeException(nameof(year), year, "Years 1 to 9998 are supported.");
         if (month < 1 || month > 12)
@@ -40,7 +40,7 @@ public readonly struct JulianDate : IEquatable<JulianDate>, IComparable<JulianDa
     /// </summary>
     public static JulianDate FromDateTime(DateTime date)
     {
-        System.Globalization.JulianCalendar cal = Internal.ChurchDates.JulianCalendar;
+        JulianCalendar cal = Internal.ChurchDates.JulianCalendar;
         // The time of day is dropped; only the calendar day counts.
         DateTime d = date.Date;
         // Earlier dates are rejected, as the exception message states.

@@ -1,5 +1,4 @@
 using System.Globalization;
-using ChristianHolidays.Internal;
 
 namespace ChristianHolidays.Internal;
 
