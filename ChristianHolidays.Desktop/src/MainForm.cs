@@ -266,7 +266,7 @@ internal sealed class MainForm : Form
             {
                 days < 0 ? T("NowTag") : days == 0 ? T("TodayTag") : days == 1 ? T("TomorrowTag") : T("InDays", days),
             };
-            if (h.Days > 1) when.Add(T("DaysUntil2", h.Days, MonthDay(h.End)));
+            if (h.Days > 1) when.Add(T("LastsUntil", h.Days, MonthDay(h.End)));
             if (h.Tradition == Tradition.OrthodoxOldCalendar) when.Add(T("JulianShort", h.JulianStart.ToString(Localizer.Culture)));
             return new ListViewItem([MonthDay(h.Start), HolidayName(h), ShortChurch(h.Tradition), string.Join(" · ", when)]);
         }));
